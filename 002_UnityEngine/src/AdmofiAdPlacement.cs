@@ -1,0 +1,3 @@
+public enum AdmofiAdPlacement {
+    TopLeft, TopCenter, TopRight, Centered, BottomLeft, BottomCenter, BottomRight
+}

@@ -1,0 +1,11 @@
+namespace GoogleMobileAds.Api
+{
+
+// Gender to be used in ad requests.
+public enum Gender
+{
+    Unknown,
+    Male,
+    Female
+}
+}

@@ -1,0 +1,10 @@
+namespace GoogleMobileAds.Api
+{
+
+public interface IInAppPurchaseResult
+{
+    void FinishPurchase();
+
+    string ProductId { get; }
+}
+}

@@ -1,0 +1,18 @@
+namespace UnityEngine
+{
+
+public enum BATSMAN_TYPE
+{
+	RH_BATSMAN,
+	LH_BATSMAN
+}
+
+public enum BOWLER_TYPE
+{
+	FAST_BOWLER,
+	MEDIUM_FAST_BOWLER,
+	SPIN_BOWLER,
+	ALL_ROUNDER,
+	NONE
+}
+}

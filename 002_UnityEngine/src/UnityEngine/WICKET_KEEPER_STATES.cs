@@ -1,0 +1,22 @@
+using UnityEngine;
+
+namespace UnityEngine
+{
+public enum WICKET_KEEPER_STATES
+{
+	IDLE, //0
+	CATCH_RIGHT,
+	CATCH_LEFT, // 2
+	DIVE_RIGHT,
+	DIVE_LEFT,
+	STUMP_RIGHT,
+	STUMP_LEFT,
+	PICK_THROWBALL,
+	GET_READY,
+	APPEAL,
+	SIT_TO_STAND, //10
+	RUN_TOWARDS_STUMP,
+	CATCH_JUMP,
+
+};
+}
