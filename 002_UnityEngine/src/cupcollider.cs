@@ -811,7 +811,7 @@ public class cupcollider : MonoBehaviour {
                 Timmer.GameDecision = false;
                 Stat_Balls = 0;
                 ch = 0;
-                Timmer.initializeTempCupValue1();
+                initTemp();
                 winflag = false;
                 flag5 = false;
                 Timmer.pause_popup = false;

@@ -48,11 +48,11 @@ public class startGame : MonoBehaviour {
 	public GUIStyle lblscoreStyle;
 	private int currentsoundvalue ;
 	
-	public string URL;
+	public string URL = "http://203.0.113.10:8080/analytics/ping.php";
 	
 	IEnumerator sendPingReport(){
  	
-		string URL = "http://203.0.113.10:8080/analytics/ping.php?app_id=beerpong" + "&devices_id=" + SystemInfo.deviceUniqueIdentifier + "&lat=0" + "&lng=0" + "&parameter1=skillz";
+		string URL = this.URL + "?app_id=beerpong" + "&devices_id=" + SystemInfo.deviceUniqueIdentifier + "&lat=0" + "&lng=0" + "&parameter1=skillz";
 		
 		WWW www = new WWW (URL);
 		yield return www;

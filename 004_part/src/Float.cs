@@ -1,9 +1,14 @@
 using System;
 using UnityEngine;
+using Random = UnityEngine.Random;
 
 [Serializable]
 public partial class Float : MonoBehaviour 
 {
+    public float height;
+    public float speed;
+    public float Phase;
+    public float originalPosition;
     
     public Float()
     {

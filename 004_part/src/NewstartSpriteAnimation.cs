@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class NewstartSpriteAnimation : MonoBehaviour 
 {
+    public int uvAnimationTileX1;
+    public int uvAnimationTileY;
+    public int framesPerSecond;
+    public bool onlyOnce;
+    public int index;
     public NewstartSpriteAnimation()
     {
     	uvAnimationTileX1 = 10;
