@@ -121,21 +121,22 @@ public static class Program
 
 	static void Show (string name)
 	{
+		var shown = new HashSet<Type>();
 		var found = Host.Named(name).ToList();
 		if (found.Count == 0)
 			Host.Print(name + ": not found");
 		foreach (var o in found) {
 			Host.Print(string.Format("{0}: {1}, tag {2}, position {3}, rotation {4}", o.name, o.activeInHierarchy ? "active" : "inactive", o.tag, o.transform.position, o.transform.eulerAngles));
 			foreach (var c in o.GetComponents<Component>().Where(c => !(c is Transform)))
-				Host.Print("  " + c.GetType().Name + (c is Behaviour && !((Behaviour)c).enabled ? " (disabled)" : string.Empty) + ": " + string.Join(", ", Fields(c)));
+				Host.Print("  " + c.GetType().Name + (c is Behaviour && !((Behaviour)c).enabled ? " (disabled)" : string.Empty) + ": " + string.Join(", ", Fields(c, shown.Add(c.GetType()))));
 		}
 	}
 
-	// The fields a component keeps (its class's statics too) that have a plain value.
-	static IEnumerable<string> Fields (Component c)
+	// The fields with a plain value that a component keeps, and its class's statics.
+	static IEnumerable<string> Fields (Component c, bool statics)
 	{
 		for (var t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
-			foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+			foreach (var f in t.GetFields(BindingFlags.Instance | (statics ? BindingFlags.Static : 0) | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 				object v = f.GetValue(f.IsStatic ? null : c);
 				if (v is UnityEngine.Object)
 					yield return f.Name + "=" + ((UnityEngine.Object)v ? v : "null");

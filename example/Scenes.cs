@@ -58,13 +58,14 @@ public static class Scenes
 		return camera;
 	}
 
-	// The objects every scene has; the copies a scene load brings destroy themselves.
+	// The objects every scene has; the copies of the kept ones that a scene load brings destroy themselves.
 	static void Kept ()
 	{
 		Make("MySound", Vector3.zero).AddComponent<MySound>().clips = Enum.GetNames(typeof(SOUND_CLIP)).Select(n => new AudioClip { name = n }).ToArray();
 		Make("BTNMySound", Vector3.zero).AddComponent<BTNMySound>();
 		Make("MusicObj", Vector3.zero).AddComponent<MusicObjSound>();
 		Make("GameManager", Vector3.zero).AddComponent<GameManager>();
+		Make("ApplicationManager", Vector3.zero).AddComponent<ApplicationManager>();
 	}
 
 	static void StartGame ()
@@ -112,7 +113,6 @@ public static class Scenes
 		Inspector(control.AddComponent<Timmer>(), "pauseBG", "timeUpBG", "resumeStyle", "retryStyle", "homeStyle");
 		control.AddComponent<ScoreCalculate>();
 		control.AddComponent<Effects>().effectTextures = Enum.GetNames(typeof(EFFECTS)).Select(n => (Texture)Tex(n)).ToArray();
-		control.AddComponent<ApplicationManager>();
 
 		var cup = Host.Prefab(Box("cup", Vector3.zero, new Vector3(0.8f, 1, 0.8f), false));
 		var rules = cup.AddComponent<cupcollider>();

@@ -90,7 +90,7 @@ void Start() {
 	void takeResolution(float fliWidth)
     {
        
-        // Widths 768 and 1532 both map to a 768 by 1024 design area, while 640 picks a height of
+        // Widths 768 and 1536 both map to a 768 by 1024 design area, while 640 picks a height of
         // 960 or 1136 from the screen height.
         switch (FlickWidth)
         {
@@ -98,7 +98,7 @@ void Start() {
                 Textwidth = 768;
                 Textheight = 1024;
                 break;
-            case 1532:
+            case 1536:
                 Textwidth = 768;
                 Textheight = 1024;
                 break;

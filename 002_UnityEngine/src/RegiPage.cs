@@ -205,7 +205,7 @@ public class RegiPage : MonoBehaviour {
 			toggleBoolmale=false;
 			
 			toogleMaleStyle.onNormal.background=toggleMaleText;
-			toggleFemaleStyle.onNormal.background=toggleMaleText;
+			toggleFemaleStyle.onNormal.background=toggleFemaletext;
 		}
 		
 		

@@ -188,7 +188,7 @@ namespace UnityEngine
 			copy.name = source.name + "(Clone)";
 			if (place != null)
 				place(copy.transform);
-			foreach (Component c in map.Values)
+			foreach (var c in map.Values.OfType<Component>())
 				foreach (var f in Fields(c.GetType())) {
 					object v = f.GetValue(c);
 					Object mapped;
