@@ -61,7 +61,10 @@ public static class Program
 				Host.Broadcast("OnApplicationFocus", true);
 				Host.Broadcast("OnApplicationPause", false);
 				break;
-			case "screen": Host.draws.ForEach(Host.Print); break;
+			case "screen":
+				Host.Print("screen at frame " + Host.frameCount + ":");
+				Host.draws.ForEach(Host.Print);
+				break;
 			case "show": Show(line.Substring(5)); break;
 			case "prefs":
 				foreach (var kv in PlayerPrefs.All)

@@ -30,6 +30,12 @@ static class Start
 		File.WriteAllLines(file, ints.Select(e => e.Replace("=", "\tint\t")).Append("senddata\tstring\t"));
 		return "--prefs " + file;
 	}
+
+	// What each "screen" command printed, and what came after it up to the next.
+	public static string[] Screens (string output)
+	{
+		return output.Split("screen at frame").Skip(1).ToArray();
+	}
 }
 
 [CollectionDefinition("engine")]
