@@ -62,10 +62,12 @@ static class Engine
 	public static void Level (bool arcade)
 	{
 		startGame.arcade_mode = arcade;
+		PlayerPrefs.SetInt("LevelNo", 1);
 		Load("02challange_selection_screen");
 		Program.Run("tap 90 150");
-		while (Application.loadedLevelName != "Cube_prototype")
+		for (int i = 0; i < 200 && Application.loadedLevelName != "Cube_prototype"; i++)
 			Host.Frame();
+		Assert.Equal("Cube_prototype", Application.loadedLevelName);
 	}
 
 	public static string Screen ()

@@ -88,6 +88,7 @@ public class cupcollider : MonoBehaviour {
     void OnCollisionEnter(Collision collision) {
         if (!Blockthis && ScoreCalculate.isScoreAdded) {
             collision_counter++;
+            PlayerPrefs.SetInt("TotalCupsPopped", PlayerPrefs.GetInt("TotalCupsPopped") + 1);
             MySound.playSound(SOUND_CLIP.BeersplashNew, base.transform, false);
             base.transform.GetChild(0).gameObject.SetActive(true);
             Destroy( GameObject.Find("ballshadow(Clone)"), 0.1f);
@@ -449,6 +450,8 @@ public class cupcollider : MonoBehaviour {
                             congratesPopUp();
                         }
                     }
+                    else
+                        ShoWRateUsMsg();
                 
                     break;
                 }
@@ -605,6 +608,11 @@ public class cupcollider : MonoBehaviour {
         Stat_Balls = BallFireScript.ball_Counter;
         Timmer.timmer_flag = false;
         Check_For_Achievements();
+        if (!onlyonceratepopup && PlayerPrefs.GetInt("Ratenow") == 0 && PlayerPrefs.GetInt("Dontask") == 0 && PlayerPrefs.GetInt("Notnow") == 0) {
+            onlyonceratepopup = true;
+            LoadRatePopupResources();
+            StartCoroutine(WaitForRateusPopup(2f));
+        }
 
         if (startGame.arcade_mode) {
             Dictionary<string, string> User_Score_win = new Dictionary<string, string>();

@@ -47,9 +47,13 @@ namespace UnityEngine
 		public static Quaternion identity { get { return new Quaternion(); } }
 		public static Quaternion Euler (Vector3 euler) { return new Quaternion { eulerAngles = euler }; }
 
+		// Rounded, so that quarter turns are exact.
+		static double Cos (float degrees) { return Math.Round(Math.Cos(degrees * Math.PI / 180), 12); }
+		static double Sin (float degrees) { return Math.Round(Math.Sin(degrees * Math.PI / 180), 12); }
+
 		internal static Vector3 Rotate (Vector3 euler, Vector3 v)
 		{
-			double r = Math.PI / 180, cx = Math.Cos(euler.x * r), sx = Math.Sin(euler.x * r), cy = Math.Cos(euler.y * r), sy = Math.Sin(euler.y * r), cz = Math.Cos(euler.z * r), sz = Math.Sin(euler.z * r);
+			double cx = Cos(euler.x), sx = Sin(euler.x), cy = Cos(euler.y), sy = Sin(euler.y), cz = Cos(euler.z), sz = Sin(euler.z);
 			double x = v.x * cz - v.y * sz, y = v.x * sz + v.y * cz, z = v.z;
 			double y2 = y * cx - z * sx, z2 = y * sx + z * cx;
 			return new Vector3((float)(x * cy + z2 * sy), (float)y2, (float)(-x * sy + z2 * cy));
@@ -57,7 +61,7 @@ namespace UnityEngine
 
 		internal static Vector3 InverseRotate (Vector3 euler, Vector3 v)
 		{
-			double r = Math.PI / 180, cx = Math.Cos(euler.x * r), sx = Math.Sin(euler.x * r), cy = Math.Cos(euler.y * r), sy = Math.Sin(euler.y * r), cz = Math.Cos(euler.z * r), sz = Math.Sin(euler.z * r);
+			double cx = Cos(euler.x), sx = Sin(euler.x), cy = Cos(euler.y), sy = Sin(euler.y), cz = Cos(euler.z), sz = Sin(euler.z);
 			double x = v.x * cy - v.z * sy, z = v.x * sy + v.z * cy, y = v.y;
 			double y2 = y * cx + z * sx, z2 = -y * sx + z * cx;
 			return new Vector3((float)(x * cz + y2 * sz), (float)(-x * sz + y2 * cz), (float)z2);
