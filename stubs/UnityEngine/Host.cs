@@ -290,7 +290,7 @@ namespace UnityEngine
 					if (trigger)
 						Send(s, "OnTriggerEnter", pair[1].collider);
 					else
-						Send(s, "OnCollisionEnter", new Collision { gameObject = pair[1], collider = pair[1].collider });
+						Send(s, "OnCollisionEnter", new Collision { gameObject = pair[1] });
 		}
 
 		public class Routine

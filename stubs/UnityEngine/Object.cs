@@ -45,7 +45,6 @@ namespace UnityEngine
 			Host.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && !destroyed && (transform.parent == null ? !prefab : transform.parent.gameObject.activeInHierarchy); } }
 		public void SetActive (bool value) { active = value; }
 

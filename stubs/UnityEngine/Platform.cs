@@ -84,13 +84,12 @@ namespace UnityEngine
 		public static iPhoneTouch[] touches { get { return Input.touches.Select(t => new iPhoneTouch { phase = (iPhoneTouchPhase)t.phase, deltaPosition = t.deltaPosition }).ToArray(); } }
 	}
 
+	// The on-screen keyboard: typing reaches the focused text field (Input.Type).
 	public class iPhoneKeyboard
 	{
-		public string text;
-
 		public static iPhoneKeyboard Open (string text, iPhoneKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder)
 		{
-			return new iPhoneKeyboard { text = text };
+			return new iPhoneKeyboard();
 		}
 	}
 
