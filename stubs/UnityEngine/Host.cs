@@ -194,12 +194,6 @@ namespace UnityEngine
 					Object mapped;
 					if (v is Object && map.TryGetValue((Object)v, out mapped))
 						f.SetValue(c, mapped);
-					else if (v is Object[] && ((Object[])v).Any(e => e != null && map.ContainsKey(e))) {
-						var a = (Object[])((Object[])v).Clone();
-						for (int i = 0; i < a.Length; i++)
-							if (a[i] != null && map.ContainsKey(a[i])) a[i] = map[a[i]];
-						f.SetValue(c, a);
-					}
 				}
 			if (!building)
 				AwakeAll();
