@@ -63,6 +63,20 @@ public class LevelRules
 		}
 	}
 
+	[Fact]
+	public void The_table_turns_trigger_only_when_a_glass_touches_it ()
+	{
+		Engine.Level(true);
+		Host.Frame();
+		var table = GameObject.Find("Tabletop");
+		Host.Contact(table, GameObject.Find("BGGround"), false);
+		Assert.False(table.collider.isTrigger);
+		Host.Contact(table, Host.All<cupcollider>().First().transform.FindChild("Glass_outerCollider").gameObject, false);
+		Assert.True(table.collider.isTrigger);
+		Host.Frames(30);
+		Assert.False(table.collider.isTrigger);
+	}
+
 	static void WinLevel1 ()
 	{
 		challange.levelno = 1;

@@ -131,3 +131,21 @@ public class MenuTests
 		Assert.Equal(2, screens.Length);
 	}
 }
+
+[Collection("engine")]
+public class MenuRules
+{
+	[Fact]
+	public void The_back_key_on_the_purchase_popup_closes_it_and_opens_no_exit_popup ()
+	{
+		UnityEngine.PlayerPrefs.SetString("senddata", string.Empty);
+		Engine.Load("startgame");
+		UnityEngine.Host.Frames(130);
+		startGame.tempFlag = true;
+		Program.Run("key escape");
+		UnityEngine.Host.Frame();
+		Assert.False(startGame.tempFlag);
+		Assert.DoesNotContain("POP UP 6/text6", Engine.Screen());
+		Assert.Contains("[challenge_btn]", Engine.Screen());
+	}
+}

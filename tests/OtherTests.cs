@@ -114,6 +114,7 @@ public class LoadingSpriteRules
 	[InlineData(640, 1136, "texture (0, 0, 640, 1136) [NotificationBG]")]
 	[InlineData(768, 1024, "texture (0, 0, 768, 1024) [NotificationBG]")]
 	[InlineData(1536, 2048, "texture (0, 0, 1536, 2048) [NotificationBG]")]
+	[InlineData(1080, 1920, "texture (0, 0, 1080, 1920) [NotificationBG]")]
 	public void The_loading_sprite_fills_each_supported_screen (int width, int height, string drawn)
 	{
 		Screen.width = width;

@@ -150,7 +150,7 @@ public Transform FirePoint;
 				} else if (gmval > 0.32f && gmval < 0.34f) {
 						val = 1.15f;
 
-				} else if (gmval > 0.35f && gmval < 0.4f) {
+				} else if (gmval > 0.34f && gmval < 0.4f) {
 						val = 1.35f;
 				} else if (gmval > 0.4f && gmval < 0.45f) {
 						val = 2.08f;

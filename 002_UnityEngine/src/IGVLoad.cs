@@ -91,7 +91,7 @@ void Start() {
     {
        
         // Widths 768 and 1536 both map to a 768 by 1024 design area, while 640 picks a height of
-        // 960 or 1136 from the screen height.
+        // 960 or 1136 from the screen height; any other width draws at the screen's own size.
         switch (FlickWidth)
         {
             case 768:
@@ -117,6 +117,10 @@ void Start() {
                 Textwidth = 320;
                 Textheight = 480;
                 break;
+            default:
+                Textwidth = Screen.width;
+                Textheight = Screen.height;
+                break;
 
 
         }
@@ -129,7 +133,7 @@ void Start() {
 	
 		if(PlayAnimation==true){
          
-			waitTime += 0.01f;
+			waitTime += Time.deltaTime;
         
 			LoadingSpritePlay();
 		}

@@ -1,8 +1,8 @@
 /*
  * Computes sprite-sheet frame offsets with the same timing and cell math as the loading overlay,
- * but draws nothing itself. Start scales the cell size to DisplayCordSprite and picks
- * randomCounter. While PlayAnimation is true, each Update adds 0.01 to a static timer that all
- * instances share and recomputes the frame offset.
+ * but draws nothing itself. Start takes the sheet as colCount by rowCount cells of DisplayCordSprite's
+ * size and picks randomCounter. While PlayAnimation is true, each Update adds the frame's time to a
+ * static timer that all instances share and recomputes the frame offset.
  */
 using UnityEngine;
 
@@ -46,6 +46,8 @@ public class IGameCollectBonus : MonoBehaviour {
 	void Start () {
 	
 	 totalcell = rowCount * colCount;
+	 width = DisplayCordSprite.width * colCount;
+	 height = DisplayCordSprite.height * rowCount;
         
         
         size = new Vector2((width / colCount), (height / rowCount));
@@ -71,7 +73,7 @@ public class IGameCollectBonus : MonoBehaviour {
 	
 		if(PlayAnimation==true){
          
-			waitTime += 0.01f;
+			waitTime += Time.deltaTime;
         
 			LoadingSpritePlay();
 		}

@@ -347,6 +347,7 @@ void LevelUnlock(int levelno)
 					
 					loadchapter=hit.collider.tag;
 					isLoading=true;
+					loadCounter=0;
 					switch(loadchapter)
 					{
 						case "chapter1":

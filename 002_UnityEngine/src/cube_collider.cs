@@ -18,14 +18,14 @@ public class cube_collider : MonoBehaviour {
 	void OnCollisionEnter(Collision collision){
 
 		if (collision.gameObject.tag == "Glass_outerCollider"){
+
+			SmoothFollow.rotationDamping = 2;
+			SmoothFollow.height = 10.0f;
+			SmoothFollow.distance = 5.0f;
+
+			transform.collider.isTrigger = true;
+			StartCoroutine(WaitAndPrint(0.5f));
 		}
-
-		SmoothFollow.rotationDamping = 2;
-		SmoothFollow.height = 10.0f;
-		SmoothFollow.distance = 5.0f;
-
-		transform.collider.isTrigger = true;
-		StartCoroutine(WaitAndPrint(0.5f));
 	}
 
 	IEnumerator WaitAndPrint(float waitTime) {

@@ -66,6 +66,8 @@ public class fireBallScript : MonoBehaviour
     }
     IEnumerator WaitAndPrint(float waitTime)
     {
+        yield return new WaitForSeconds(waitTime);
+
         mainCamera = Camera.main.transform;
 
         mainCamera.GetComponent<SmoothFollow>().target = null;
@@ -85,8 +87,6 @@ public class fireBallScript : MonoBehaviour
         ScoreCalculate.isScoreAdded = false;
 
         BallFireScript.dest_check--;
-
-        yield return new WaitForSeconds(waitTime);
 
 
     }

@@ -234,7 +234,7 @@ public class startGame : MonoBehaviour {
 		}
 
 
-		if(is_backkey && !help_flag && !achievement_flag && !statistics_flag && !creditpop && !option_flag){
+		if(is_backkey && !help_flag && !achievement_flag && !statistics_flag && !creditpop && !option_flag && !tempFlag && !purchasefailedflag){
 			exitPopUp();	
 			return;
 		}
@@ -484,6 +484,7 @@ public class startGame : MonoBehaviour {
 		               " ",Ok_style) ||  (is_backkey && !challange.isLoading)){
 			 
 			tempFlag = false;
+			is_backkey = false;
 			moveCounter =0;
 			winflag = false;
 			purchasefailedflag = false;
