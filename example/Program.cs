@@ -151,15 +151,16 @@ public static class Program
 	// The CalraTra library against the Java stand-in; the start plays the Java side's download.
 	static void CalraTraExample ()
 	{
-		IEnumerator init = NativeWrapper.init("beerpong", new[] { "theme1", "theme2" }, v => { }, v => { });
-		while (init.MoveNext()) { }
+		IEnumerator init = NativeWrapper.init("beerpong", new[] { "theme1", "theme2" }, v => Host.Print("on_init: " + v), v => Host.Print("on_download: " + v));
+		init.MoveNext();
 		var java = com.calratra.android.unity.CalraTra.current;
+		java.theme = "theme1";
+		while (init.MoveNext()) { }
 		foreach (float progress in new[] { 40f, 100f, 30f }) {
 			java.progress = progress;
 			Host.Print(string.Format("Progress with the download at {0}: {1} (Java asked {2} times)", progress, NativeWrapper.Progress, java.progressAsked));
 		}
 		java.activePath = "/sdcard/beerpong/theme1";
-		java.theme = "theme1";
 		java.nextTheme = "theme2";
 		Host.Print(string.Format("ActivePath: {0}, ActiveTheme: {1}, NewTheme: {2}", NativeWrapper.ActivePath, NativeWrapper.ActiveTheme, NativeWrapper.NewTheme));
 		foreach (int forced in new[] { 0, 1, 2 }) {

@@ -78,7 +78,9 @@ public class OtherTests
 	{
 		string output = Start.Run(Start.Prefs() + " components", "calratra");
 		Assert.Contains("java CalraTra.init(CalraTraRootObject, beerpong, [theme1, theme2])", output);
-		Assert.Contains("Progress with the download at 40: 40 (Java asked 1 times)", output);
+		Assert.Contains("on_init: theme1", output);
+		Assert.Contains("on_download: 40\nProgress with the download at 40: 40 (Java asked 1 times)", output);
+		Assert.Contains("on_download: 100\nProgress with the download at 100", output);
 		Assert.Contains("Progress with the download at 100: 100 (Java asked 2 times)", output);
 		Assert.Contains("Progress with the download at 30: 100 (Java asked 2 times)", output);
 		Assert.Contains("ActivePath: /sdcard/beerpong/theme1, ActiveTheme: theme1, NewTheme: theme2", output);

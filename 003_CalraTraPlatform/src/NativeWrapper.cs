@@ -15,6 +15,7 @@ namespace CalraTra.Platform
 
 		static AndroidJavaObject gg_jc;
 		private static int _progress;
+		private static Callback _on_download;
 
 		/// <summary>
 		/// Sent to the Java object during init, so changing it later does not reach the
@@ -24,26 +25,30 @@ namespace CalraTra.Platform
 
 		/// <summary>
 		/// Builds the Java object, calls its init, then yields once, so the coroutine finishes on
-		/// the next frame.
+		/// the next frame with on_init given the active theme. on_download is kept for Progress.
 		/// </summary>
 		public static System.Collections.IEnumerator init (string game_id, string[] units, Callback on_init, Callback on_download)
 		{
 			UnityEngine.Debug.Log ("Andorid-Wrapper 41");
 
+			_on_download = on_download;
 			gg_jc = new AndroidJavaObject ("com.calratra.android.unity.CalraTra");
 			gg_jc.Call("init", gameObjectName, game_id, units);
 
 			yield return null;
+			if (on_init != null) on_init (ActiveTheme);
 		}
 
 
-		//when download status is update
+		//when download status is update, on_download gets the new progress
 		public static int Progress {
 			get { 
 				//android can not set values when 
 				//download is done
 				if(_progress < 100){
+					int progress = _progress;
 					_progress =(int)gg_jc.Call<float>("getProgress");
+					if (_progress != progress && _on_download != null) _on_download (_progress.ToString ());
 				}
 
 				return _progress;
