@@ -25,91 +25,91 @@ public class maintable : MonoBehaviour {
 		switch(challange.levelno)
 		{
 		case 1:
-				Instantiate(cupPrefeb,new Vector3((float)-0.4752307,(float)1,(float)-36),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0.396,(float)1,(float)-37.8),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1.5,(float)1,(float)-37.8),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-0.4752307f,1,-36),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0.396f,1,-37.8f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.5f,1,-37.8f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 2:
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-36.1),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0.9016035,(float)1,(float)-37.97),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-0.94,(float)1,(float)-37.97),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1.84,(float)1,(float)-39.76757),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-0.07,(float)1,(float)-39.68839),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.01,(float)1,(float)-39.70036),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-36.1f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0.9016035f,1,-37.97f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-0.94f,1,-37.97f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1.84f,1,-39.76757f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-0.07f,1,-39.68839f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.01f,1,-39.70036f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 3:
-				Instantiate(cupPrefeb,new Vector3((float)-1,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.85,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-3.640972,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1.758172,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0.1280285,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.014170,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)3.889292,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.85,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.85f,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3.640972f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.758172f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0.1280285f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.014170f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(3.889292f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.85f,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 4:
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-36.04),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-38),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1.9,(float)1,(float)-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1.9,(float)1,(float)-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)3.5,(float)1,(float)-38.23),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-3.5,(float)1,(float)-38.23),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-5,(float)1,(float)-39.62),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)5,(float)1,(float)-39.62),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-36.04f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-38),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1.9f,1,-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.9f,1,-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(3.5f,1,-38.23f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3.5f,1,-38.23f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-5,1,-39.62f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(5,1,-39.62f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 5:
-				Instantiate(cupPrefeb,new Vector3((float)-2.5,(float)1,(float)-39.27),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.5,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.5,(float)1,(float)-34.3),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-39.27),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-34.3),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.5,(float)1,(float)-39.27),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.5,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.5,(float)1,(float)-34.3),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.5f,1,-39.27f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.5f,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.5f,1,-34.3f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-39.27f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-34.3f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.5f,1,-39.27f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.5f,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.5f,1,-34.3f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 6:
-				Instantiate(cupPrefeb,new Vector3((float)-4,(float)1,(float)-38.9),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2,(float)1,(float)-36.8),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4,(float)1,(float)-34.67),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4,(float)1,(float)-34.67),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4,(float)1,(float)-38.9),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2,(float)1,(float)-36.8),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4,1,-38.9f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2,1,-36.8f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4,1,-34.67f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4,1,-34.67f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4,1,-38.9f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2,1,-36.8f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 7:
-				Instantiate(cupPrefeb,new Vector3((float)-4.8,(float)1,(float)-38.56),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4.8,(float)1,(float)-38.56),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4.1,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4.1,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1.2,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1.2,(float)1,(float)-36.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.6,(float)1,(float)-35),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.51,(float)1,(float)-35),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-38.11),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4.8f,1,-38.56f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4.8f,1,-38.56f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4.1f,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4.1f,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1.2f,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.2f,1,-36.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.6f,1,-35),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.51f,1,-35),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-38.11f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 8:
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-33.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1,(float)1,(float)-35.2),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1,(float)1,(float)-35.2),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2,(float)1,(float)-37.07),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-37.07),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2,(float)1,(float)-37.07),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1,(float)1,(float)-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1,(float)1,(float)-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.98,(float)1,(float)-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.98,(float)1,(float)-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-33.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1,1,-35.2f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1,1,-35.2f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2,1,-37.07f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-37.07f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2,1,-37.07f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1,1,-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1,1,-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.98f,1,-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.98f,1,-39),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 9:
@@ -117,30 +117,30 @@ public class maintable : MonoBehaviour {
 			
 			while(count<4)
 			{
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)Tval1),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,Tval1),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				Tval1+=2;
 				count++;
 			}
-				Instantiate(cupPrefeb,new Vector3((float)-6,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)6,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-6,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(6,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 10:
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4.9,(float)1,(float)-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4.9,(float)1,(float)-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)3.5,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)3.5,(float)1,(float)-35.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1.5,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1.5,(float)1,(float)-35.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1.5,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1.5,(float)1,(float)-35.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-3.5,(float)1,(float)-38.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-3.5,(float)1,(float)-35.5),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4.9f,1,-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4.9f,1,-37),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(3.5f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(3.5f,1,-35.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1.5f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1.5f,1,-35.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.5f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.5f,1,-35.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3.5f,1,-38.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3.5f,1,-35.5f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 11:
@@ -148,29 +148,29 @@ public class maintable : MonoBehaviour {
 			
 			while(count<6)
 			{
-				Instantiate(cupPrefeb,new Vector3((float)Tval2,(float)1,(float)-39.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)Tval2,(float)1,(float)-35.4),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(Tval2,1,-39.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(Tval2,1,-35.4f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				Tval2+=2.5f;
 				count++;
 			}
 				break;
 		
 		case 12:
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-33),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1,(float)1,(float)-34.7),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1,(float)1,(float)-34.7),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-36.45),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2,(float)1,(float)-36.45),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2,(float)1,(float)-36.45),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-3,(float)1,(float)-38.2),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-1,(float)1,(float)-38.2),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)3,(float)1,(float)-38.2),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1,(float)1,(float)-38.2),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4.38,(float)1,(float)-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.3,(float)1,(float)-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.3,(float)1,(float)-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4.38,(float)1,(float)-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-33),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1,1,-34.7f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1,1,-34.7f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-36.45f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2,1,-36.45f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2,1,-36.45f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3,1,-38.2f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1,1,-38.2f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(3,1,-38.2f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1,1,-38.2f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4.38f,1,-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.3f,1,-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.3f,1,-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4.38f,1,-40),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 13:
@@ -178,16 +178,16 @@ public class maintable : MonoBehaviour {
 			
 			while(count<4)
 			{
-				Instantiate(cupPrefeb,new Vector3((float)Tval3,(float)1,(float)-39.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)Tval3,(float)1,(float)-36.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)Tval3,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(Tval3,1,-39.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(Tval3,1,-36.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(Tval3,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				Tval3+=2;
 				count++;
 			}
-				Instantiate(cupPrefeb,new Vector3((float)-3.95,(float)1,(float)-38.32),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-3.95,(float)1,(float)-35.3),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)5,(float)1,(float)-38.32),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)5,(float)1,(float)-35.3),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3.95f,1,-38.32f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-3.95f,1,-35.3f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(5,1,-38.32f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(5,1,-35.3f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 14:
@@ -195,22 +195,22 @@ public class maintable : MonoBehaviour {
 			
 			while(count<4)
 			{
-				Instantiate(cupPrefeb,new Vector3((float)0,(float)1,(float)Tval4),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(0,1,Tval4),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				Tval4+=2;
 				count++;
 			}
-				Instantiate(cupPrefeb,new Vector3((float)-1.984012,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4.211792,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-6.32,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)1.909209,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4.384101,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)6.736421,(float)1,(float)-33.7964),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-2.503416,(float)1,(float)-39.6893),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-4.093953,(float)1,(float)-37.96148),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)-5.747482,(float)1,(float)-35.87523),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)2.688789,(float)1,(float)-39.6893),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)4.11916,(float)1,(float)-37.96148),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Instantiate(cupPrefeb,new Vector3((float)5.666575,(float)1,(float)-35.87523),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-1.984012f,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4.211792f,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-6.32f,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(1.909209f,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4.384101f,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(6.736421f,1,-33.7964f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-2.503416f,1,-39.6893f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-4.093953f,1,-37.96148f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(-5.747482f,1,-35.87523f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(2.688789f,1,-39.6893f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(4.11916f,1,-37.96148f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Instantiate(cupPrefeb,new Vector3(5.666575f,1,-35.87523f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		case 15:
@@ -219,19 +219,19 @@ public class maintable : MonoBehaviour {
 			
 			while(count<7)
 			{
-				Instantiate(cupPrefeb,new Vector3((float)Tx1,(float)1,(float)Tz1),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-				Tx1+=(float)1.673103f;
-				Tz1+=(float)1.78936f;
+				Instantiate(cupPrefeb,new Vector3(Tx1,1,Tz1),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+				Tx1+=1.673103f;
+				Tz1+=1.78936f;
 				count++;
 			}
 			
-			Instantiate(cupPrefeb,new Vector3((float)4.99507,(float)1,(float)-39.45815),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-			Instantiate(cupPrefeb,new Vector3((float)3.321967,(float)1,(float)-37.66879),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-			Instantiate(cupPrefeb,new Vector3((float)1.698736,(float)1,(float)-35.93888),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+			Instantiate(cupPrefeb,new Vector3(4.99507f,1,-39.45815f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+			Instantiate(cupPrefeb,new Vector3(3.321967f,1,-37.66879f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+			Instantiate(cupPrefeb,new Vector3(1.698736f,1,-35.93888f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 			
-			Instantiate(cupPrefeb,new Vector3((float)-1.509119,(float)1,(float)-32.52505),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-			Instantiate(cupPrefeb,new Vector3((float)-3.133938,(float)1,(float)-30.79324),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
-			Instantiate(cupPrefeb,new Vector3((float)-4.504822,(float)1,(float)-28.96985),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+			Instantiate(cupPrefeb,new Vector3(-1.509119f,1,-32.52505f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+			Instantiate(cupPrefeb,new Vector3(-3.133938f,1,-30.79324f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
+			Instantiate(cupPrefeb,new Vector3(-4.504822f,1,-28.96985f),Quaternion.Euler(new Vector3(0f, 50f, 0f)));
 				break;
 		
 		}
