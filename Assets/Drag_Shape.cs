@@ -38,8 +38,7 @@ public class Drag_Shape : MonoBehaviour
 			{
 				Ball_holder.GetComponent<LineRenderer> ().enabled =  true; 
 				Vector3 newPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenSpace.z);
-				Vector3 newPosition1 = Camera.main.ScreenToWorldPoint(newPosition) + offSet;
-				transform.position = newPosition1;
+				transform.position = Camera.main.ScreenToWorldPoint(newPosition) + offSet;
 			}
 		}
 	}

@@ -12,7 +12,7 @@ public class EnableNetworkPopup : MonoBehaviour {
 
 	void OnGUI()
 	{
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, 
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, 
 		                           new Vector3 (Screen.width / 640f, Screen.height / 960f, 1));
 		
 		//bg

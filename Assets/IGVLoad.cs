@@ -159,7 +159,7 @@ void Start() {
 	{
 		
 		GUI.depth=-35;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, 
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, 
 		                           new Vector3((Screen.width/(Textwidth)), (Screen.height/(Textheight)), 1));
 		
 		
