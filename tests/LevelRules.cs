@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The rules under the level's jobs, on the level scene that the start builds, in this process.
+// The level's rules, on the level scene that the start builds, in this process.
 [Collection("engine")]
 public class LevelRules
 {

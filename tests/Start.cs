@@ -43,7 +43,7 @@ public class EngineCollection
 {
 }
 
-// Runs scenes in this process, for the rules under the jobs; tests of the "engine" collection take turns.
+// Runs scenes in this process, for the rules the game rests on; tests of the "engine" collection take turns.
 static class Engine
 {
 	public static StringWriter output;
